@@ -1,0 +1,46 @@
+using System.Text.Json.Serialization;
+
+namespace MelnoLia.AppStore.Shared.Models;
+
+#region Admin DTOs
+
+public record ApproveReleaseRequest(
+    bool Approved,
+    string? Notes);
+
+public record UpdatePublisherRequest(
+    string? DisplayName,
+    string? WebsiteUrl);
+
+public record WebhookActivityDto(
+    Guid Id,
+    string AppName,
+    string Version,
+    string Action,
+    bool Success,
+    string? Error,
+    DateTime Timestamp);
+
+public record UpdateCheckByAppDto(
+    string AppName,
+    string Slug,
+    int CheckCount);
+
+public record UpdateCheckByPlatformDto(
+    string Platform,
+    int CheckCount);
+
+public record UpdateCheckAnalyticsDto(
+    int TotalChecks,
+    int UpdatesAvailable,
+    List<UpdateCheckByAppDto> ByApp,
+    List<UpdateCheckByPlatformDto> ByPlatform);
+
+public record SystemHealthDto(
+    int PendingApps,
+    int PendingPublishers,
+    int PendingReleases,
+    long TotalArtifacts,
+    int UpdateChecks24h);
+
+#endregion
