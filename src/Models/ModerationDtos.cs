@@ -29,15 +29,6 @@ public record PublisherMeDto(
     DateTime CreatedAt,
     DateTime? StatusChangedAt = null);
 
-public record AnalyticsDto(
-    long TotalApps,
-    long PublishedApps,
-    long TotalDownloads,
-    long TotalPublishers,
-    long ActivePublishers,
-    List<AppDownloadStatDto> TopApps
-);
-
 public record AppDownloadStatDto(
     string AppName, string Slug, long TotalDownloads
 );

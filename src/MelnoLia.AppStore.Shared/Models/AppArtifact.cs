@@ -17,7 +17,7 @@ public class AppArtifact
     public AppRelease Release { get; set; } = null!;
 
     /// <summary>Target platform for this artifact.</summary>
-    public ArtifactPlatform Platform { get; set; } = ArtifactPlatform.UniversalWindows;
+    public ArtifactPlatform Platform { get; set; } = ArtifactPlatform.Windows;
 
     /// <summary>Distribution format.</summary>
     public ArtifactFormat Format { get; set; } = ArtifactFormat.Msix;

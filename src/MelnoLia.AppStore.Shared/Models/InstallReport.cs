@@ -15,7 +15,7 @@ public class InstallReport
     [MaxLength(32)]
     public string Version { get; set; } = string.Empty;
     
-    public ArtifactPlatform Platform { get; set; } = ArtifactPlatform.UniversalWindows;
+    public ArtifactPlatform Platform { get; set; } = ArtifactPlatform.Windows;
     
     [MaxLength(128)]
     public string? ClientId { get; set; }

@@ -10,7 +10,7 @@ public class UpdateCheckLog
     public Guid AppId { get; set; }
     public StoreApp App { get; set; } = null!;
     
-    public ArtifactPlatform Platform { get; set; } = ArtifactPlatform.UniversalWindows;
+    public ArtifactPlatform Platform { get; set; } = ArtifactPlatform.Windows;
     
     [System.ComponentModel.DataAnnotations.MaxLength(32)]
     public string? InstalledVersion { get; set; }

@@ -12,7 +12,7 @@ public class UpdatePolicy
     
     public ArtifactPlatform? Platform { get; set; }
     
-    public UpdateMode Mode { get; set; } = UpdateMode.Automatic;
+    public UpdateMode Mode { get; set; } = UpdateMode.AutoInstall;
     
     public int CheckIntervalHours { get; set; } = 6;
     

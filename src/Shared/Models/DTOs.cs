@@ -30,17 +30,4 @@ public record UpdateCheckByPlatformDto(
     string Platform,
     int CheckCount);
 
-public record UpdateCheckAnalyticsDto(
-    int TotalChecks,
-    int UpdatesAvailable,
-    List<UpdateCheckByAppDto> ByApp,
-    List<UpdateCheckByPlatformDto> ByPlatform);
-
-public record SystemHealthDto(
-    int PendingApps,
-    int PendingPublishers,
-    int PendingReleases,
-    long TotalArtifacts,
-    int UpdateChecks24h);
-
 #endregion
