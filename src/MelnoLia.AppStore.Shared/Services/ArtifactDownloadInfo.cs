@@ -6,7 +6,7 @@ public class ArtifactDownloadInfo
     /// <summary>Non-null when the artifact is hosted externally; client should redirect.</summary>
     public string? ExternalUrl { get; set; }
 
-    /// <summary>Physical file path on this server; controller should FilePath(…) this.</summary>
+    /// <summary>Physical file path on this server; controller should PhysicalFile(…) this.</summary>
     public string? LocalPath { get; set; }
 
     /// <summary>Suggested file name for the downloaded file.</summary>
